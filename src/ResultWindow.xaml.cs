@@ -1,0 +1,25 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+
+namespace Weight_Loss_Calculator
+{
+    /// <summary>
+    /// Interaction logic for ResultWindow.xaml
+    /// </summary>
+    public partial class ResultWindow : System.Windows.Window
+    {
+        public ResultWindow()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The handler name is shared with the main window, but here it only closes the dialog.
+        /// </summary>
+        private void btnCalculate_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
