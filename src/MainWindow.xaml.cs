@@ -93,9 +93,9 @@ namespace Weight_Loss_Calculator
             double Foot = 0;
             try
             {
-                // Feet are taken as cm times 0.033. For example, 180 cm gives 5.94, which the
+                // Feet are taken as cm divided by 30.48. For example, 180 cm gives 5.905, which the
                 // caller truncates to 5.
-                Foot = (double.Parse(tbCM.Text)) * 0.033;
+                Foot = (double.Parse(tbCM.Text)) / 30.48;
             }
             catch (Exception) { }
             return Foot;
@@ -251,9 +251,9 @@ namespace Weight_Loss_Calculator
 
         private void btnCalculate_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            // Only the metric and kg boxes are checked. tbLosePound can still be empty here, and
-            // then int.Parse below throws.
-            if ((tbAge.Text == "") || (tbCM.Text == "") || (tbKG.Text == "") || (tbLoseKG.Text == "") || (tbDays.Text == ""))
+            // The metric, kg and pound-to-lose boxes are checked, and 0 days counts as not entered
+            // because the daily cut divides by it.
+            if ((tbAge.Text == "") || (tbCM.Text == "") || (tbKG.Text == "") || (tbLoseKG.Text == "") || (tbLosePound.Text == "") || (tbDays.Text == "") || (int.Parse(tbDays.Text) == 0))
             {
                 System.Windows.MessageBox.Show("All fields must be entered!", "Error", MessageBoxButton.OK, MessageBoxImage.Error);
             }
@@ -297,8 +297,7 @@ namespace Weight_Loss_Calculator
                     RW.lblBMR.Text = ((int)Calculate_Man_BMR()).ToString();
                     RW.lblBMRNeed.Text = ((int)Total_Needed).ToString();
                     // Uses 3500 calories per lb and integer division. For example, 10 lb over 30
-                    // days gives 35000 / 30 = 1166. A days value of 0 throws
-                    // DivideByZeroException, and large inputs can overflow int.
+                    // days gives 35000 / 30 = 1166. Large inputs can overflow int.
                     RW.lblReduceBy.Text = ((int.Parse(tbLosePound.Text) * 3500) / (int.Parse(tbDays.Text))).ToString();
                     // Subtracts the integer daily cut from the unrounded need, then truncates. The
                     // result can go negative.
