@@ -15,9 +15,9 @@ namespace Weight_Loss_Calculator
         }
 
         /// <summary>
-        /// The handler name is shared with the main window, but here it only closes the dialog.
+        /// Closes the result dialog.
         /// </summary>
-        private void btnCalculate_Click(object sender, System.Windows.RoutedEventArgs e)
+        private void btnClose_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             this.Close();
         }
